@@ -1,0 +1,15 @@
+using System.Threading.Tasks;
+using MelroTra.Models.Academy.AcademyTasks.DTO.View;
+using MelroTra.Models.Academy.Base.Request;
+
+namespace MelroTra.Models.Academy.Lection.DTO.View;
+
+/// <summary>
+/// Holds no lection id; pair with the parent lection when saving.
+/// </summary>
+public class LectionTaskViewModel 
+{
+    public TaskViewModel Task { get; set; }
+
+    public int Level { get; set; }
+}

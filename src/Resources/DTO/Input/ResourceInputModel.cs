@@ -1,0 +1,27 @@
+using MelroTra.Models.Academy.Resources.DTO.View;
+
+namespace MelroTra.Models.Academy.Resources.DTO.Input;
+
+/// <summary>
+/// Carries only type data. The stored ResourceTypeId is not set from here by name, so the caller
+/// must assign it.
+/// </summary>
+public class ResourceInputModel
+{
+    public string Title { get; set; } = null!;
+    public string Description { get; set; } = null!;
+    public string Url { get; set; } = null!;
+    public ResourceTypeViewModel ResourceType { get; set; } = null!;
+}
+
+/// <summary>
+/// Includes ResourceTypeId alongside the title and description.
+/// </summary>
+public class ResourceTypeInputModel
+{
+    public string Title { get; set; } = null!;
+
+    public string Description { get; set; } = null!;
+
+    public string ResourceTypeId { get; set; } = null!;
+}
