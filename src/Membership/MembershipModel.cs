@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using MelroTra.Models.Academy.Base;
-using MelroTra.Models.Academy.Learning;
 using MelroTra.Models.Academy.Membership.DTO.Enum;
 using MelroTra.Models.Academy.Programme;
 using MelroTra.Models.Academy.UsersMemberships;

@@ -31,6 +31,8 @@ namespace MelroTra.Models.Academy.UsersMemberships
         public ICollection<UserMembershipOrderModel> UserMembershipOrders { get; set; } = new List<UserMembershipOrderModel>();
         
         public ICollection<UserMembershipAssetModel> UserMembershipAssets { get; set; } = new List<UserMembershipAssetModel>();
+
+        public ICollection<UserMembershipHistoryModel> MembershipHistory { get; set; } = new List<UserMembershipHistoryModel>();
         //Computed Properties
         public decimal MembershipCurrentLectionLevelCashback 
         {

@@ -3,7 +3,6 @@ using Microsoft.EntityFrameworkCore.Metadata.Builders;
 using MelroTra.Models.Academy.Lection;
 using MelroTra.Models.Academy.Membership;
 using MelroTra.Models.Academy.Skill;
-using MelroTra.Models.Academy.UsersCertifications;
 
 namespace MelroTra.Models.Academy.Programme.Configurations;
 

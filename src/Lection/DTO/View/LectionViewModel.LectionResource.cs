@@ -1,4 +1,3 @@
-using MelroTra.Models.Academy.Base.Request;
 using MelroTra.Models.Academy.Membership.DTO.Enum;
 using MelroTra.Models.Academy.Resources.DTO.View;
 

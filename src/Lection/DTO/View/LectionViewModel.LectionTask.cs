@@ -1,6 +1,5 @@
 using System.Threading.Tasks;
 using MelroTra.Models.Academy.AcademyTasks.DTO.View;
-using MelroTra.Models.Academy.Base.Request;
 
 namespace MelroTra.Models.Academy.Lection.DTO.View;
 

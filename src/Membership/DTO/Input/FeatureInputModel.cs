@@ -1,4 +1,3 @@
-using MelroTra.Models.Academy.Base.Request;
 
 namespace MelroTra.Models.Academy.Membership.DTO.Input;
 

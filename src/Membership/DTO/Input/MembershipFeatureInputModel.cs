@@ -1,4 +1,3 @@
-using MelroTra.Models.Academy.Base.Request;
 using MelroTra.Models.Academy.Membership.DTO.View;
 
 namespace MelroTra.Models.Academy.Membership.DTO.Input;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using MelroTra.Models.Academy.Base.Request;
 using MelroTra.Models.Academy.Membership.DTO.Enum;
 
 namespace MelroTra.Models.Academy.Membership.DTO.Input;

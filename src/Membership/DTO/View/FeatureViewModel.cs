@@ -1,5 +1,4 @@
 using MelroTra.Models.Academy.Base;
-using MelroTra.Models.Academy.Base.Request;
 
 namespace MelroTra.Models.Academy.Membership.DTO.View;
 

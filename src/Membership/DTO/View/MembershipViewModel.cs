@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using MelroTra.Models.Academy.Base;
-using MelroTra.Models.Academy.Base.Request;
 
 namespace MelroTra.Models.Academy.Membership.DTO.View;
 
