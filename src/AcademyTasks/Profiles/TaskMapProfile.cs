@@ -24,26 +24,27 @@ public class TaskMapProfile : Profile
             .ForMember(dest => dest.TaskAnswerOptions, opt => opt.Ignore());
 
         // Instructions, FileUrl and Feedback are copied only when the matching flag in
-        // context.Items is the boolean true. A missing key, false or a non-bool value yields null.
+        // context.Items is the boolean true. Mapping with no Items, a missing key, false or a
+        // non-bool value yields null.
         CreateMap<TaskViewModel, TaskModel>()
             .ForMember(dest => dest.Instructions,
                 opt => opt.MapFrom((src, _, __, context) =>
                 {
                     // The "v is true" check means a string "true" or a boxed 1 does not count as
                     // set.
-                    var included = context.Items.TryGetValue("IncludeInstructions", out var v) && v is true;
+                    var included = context.TryGetItems(out var items) && items.TryGetValue("IncludeInstructions", out var v) && v is true;
                     return included ? src.Instructions : null;
                 }))
             .ForMember(dest => dest.FileUrl,
                 opt => opt.MapFrom((src, _, __, context) =>
                 {
-                    var included = context.Items.TryGetValue("IncludeURL", out var v) && v is true;
+                    var included = context.TryGetItems(out var items) && items.TryGetValue("IncludeURL", out var v) && v is true;
                     return included ? src.FileUrl : null;
                 }))
             .ForMember(dest => dest.Feedback,
                 opt => opt.MapFrom((src, _, __, context) =>
                 {
-                    var included = context.Items.TryGetValue("IncludeFeedback", out var v) && v is true;
+                    var included = context.TryGetItems(out var items) && items.TryGetValue("IncludeFeedback", out var v) && v is true;
                     return included ? src.Feedback : null;
                 }))
             .ForMember(e => e.TaskType, opt => opt.Ignore())
@@ -64,7 +65,7 @@ public class TaskMapProfile : Profile
             .ForMember(dest => dest.IsCorrect,
                 opt => opt.MapFrom((src, _, __, context) =>
                 {
-                    var included = context.Items.TryGetValue("IncludeIsCorrect", out var v) && v is true;
+                    var included = context.TryGetItems(out var items) && items.TryGetValue("IncludeIsCorrect", out var v) && v is true;
                     return included ? src.IsCorrect : null;
                 }))
             .ReverseMap()
