@@ -18,11 +18,15 @@ public class UserMembershipProfile : Profile
         .ForMember(dest => dest.Membership, opt => opt.Ignore())
         .ForMember(dest => dest.UserMembershipOrders, opt => opt.Ignore())
         .ForMember(dest => dest.Balance, opt => opt.Ignore())
+        .ForMember(dest => dest.Assets, opt => opt.MapFrom(src => src.UserMembershipAssets))
         .ReverseMap()
         .ForMember(dest => dest.Programme, opt => opt.Ignore())
         .ForMember(dest => dest.Membership, opt => opt.Ignore())
         .ForMember(dest => dest.UserMembershipOrders, opt => opt.Ignore())
-        .ForMember(dest => dest.UserMembershipBalance, opt => opt.Ignore());
+        .ForMember(dest => dest.UserMembershipBalance, opt => opt.Ignore())
+        .ForMember(dest => dest.UserMembershipAssets, opt => opt.Ignore());
+
+        CreateMap<UserMembershipAssetModel, UserMembershipAssetViewModel>();
 
         // Transactions are ignored both ways, so mapping a balance view back never replaces the
         // tracked transaction collection.
