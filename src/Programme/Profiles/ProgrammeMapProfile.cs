@@ -44,7 +44,10 @@ public class ProgrammeMapProfile : Profile
         // set after mapping.
         CreateMap<ProgrammeLectionInputModel, ProgrammeLectionModel>();
 
-        // Configure the mapping between ProgrammeMembershipModel and MembershipViewModel
-        CreateMap<ProgrammeMembershipModel, MembershipViewModel>().ReverseMap();
+        // A membership link maps to the view of its membership, and a view maps back to a link
+        // that names the membership by the view's Id.
+        CreateMap<ProgrammeMembershipModel, MembershipViewModel>().IncludeMembers(src => src.Membership);
+        CreateMap<MembershipViewModel, ProgrammeMembershipModel>()
+            .ForMember(dest => dest.MembershipId, opt => opt.MapFrom(src => src.Id));
     }
 }
