@@ -17,8 +17,7 @@ namespace MelroTra.Models.Academy.UsersMemberships.Configurations
             builder.Property(um => um.Id).ValueGeneratedNever();
             builder.Property(um => um.UserId).IsRequired();
             builder.Property(um => um.StartTimestamp).IsRequired();
-            // -1 is the default level when none is set; it makes the matching cashback part in the
-            // view model negative.
+            // -1 is the default level when none is set; its cashback part is floored at 0.
             builder.Property(um => um.LectionLevel).IsRequired().HasDefaultValue(-1);
             builder.Property(um => um.SkillLevel).IsRequired().HasDefaultValue(-1);
 

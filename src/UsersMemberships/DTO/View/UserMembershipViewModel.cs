@@ -16,7 +16,8 @@ namespace MelroTra.Models.Academy.UsersMemberships.DTO.View
         public int SkillLevel { get; set; }
         public UserMembershipBalanceViewModel? Balance { get; set; }
         /// <summary>
-        /// Cashback is the lection part plus the skill part, each capped at its own "bottom" step.
+        /// Cashback is the lection part plus the skill part, each floored at 0 and capped at its own
+        /// "bottom" step, as on UserMembershipModel.
         /// Example: LectionLevel 3 with step 0.5 gives 1.5, cut to 1 if LectionBottomCashbackStep
         /// is 1; SkillLevel 2 with step 0.25 gives 0.5, so the total is 1.5.
         /// </summary>
@@ -26,14 +27,13 @@ namespace MelroTra.Models.Academy.UsersMemberships.DTO.View
                 try
                 {
                     // Membership must be loaded, or reading this property throws. A negative
-                    // level, such as the database default of -1, gives a negative part that the
-                    // cap leaves untouched.
-                    decimal MembershipCurrentLectionCashback = ((Convert.ToDecimal(LectionLevel)) * Membership.LectionCashbackStep);
+                    // level, such as the database default of -1, gives a part of 0.
+                    decimal MembershipCurrentLectionCashback = Math.Max(0, (Convert.ToDecimal(LectionLevel)) * Membership.LectionCashbackStep);
                     if (MembershipCurrentLectionCashback > Membership.LectionBottomCashbackStep)
                     {
                         MembershipCurrentLectionCashback = Membership.LectionBottomCashbackStep;
                     }
-                    decimal MembershipCurrentSkillCashback = ((Convert.ToDecimal(SkillLevel)) * Membership.SkillCashbackStep);
+                    decimal MembershipCurrentSkillCashback = Math.Max(0, (Convert.ToDecimal(SkillLevel)) * Membership.SkillCashbackStep);
                     if (MembershipCurrentSkillCashback > Membership.SkillBottomCashbackStep)
                     {
                         MembershipCurrentSkillCashback = Membership.SkillBottomCashbackStep;
