@@ -59,7 +59,7 @@ public class SkillLectionConfiguration : IEntityTypeConfiguration<SkillLectionMo
 
         // Deleting a lecture removes it from every skill that links it.
         builder.HasOne(sl => sl.Lection)
-            .WithMany()
+            .WithMany(l => l.SkillLections)
             .HasForeignKey(sl => sl.LectionId)
             .OnDelete(DeleteBehavior.Cascade);
     }
@@ -83,7 +83,7 @@ public class SkillTaskConfiguration : IEntityTypeConfiguration<SkillTaskModel>
             .OnDelete(DeleteBehavior.Cascade);
 
         builder.HasOne(st => st.Task)
-            .WithMany()
+            .WithMany(t => t.SkillTasks)
             .HasForeignKey(st => st.TaskId)
             .OnDelete(DeleteBehavior.Cascade);
     }
