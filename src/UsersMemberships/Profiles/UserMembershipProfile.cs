@@ -12,7 +12,8 @@ public class UserMembershipProfile : Profile
     public UserMembershipProfile()
     {
         // Navigation members are ignored in both directions, so mapping neither fills nor
-        // overwrites related entities. They have to be set separately.
+        // overwrites related entities. They have to be set separately. Only the asset rows reach
+        // the view, as its Assets.
         CreateMap<UserMembershipModel, UserMembershipViewModel>()
         .ForMember(dest => dest.Programme, opt => opt.Ignore())
         .ForMember(dest => dest.Membership, opt => opt.Ignore())
