@@ -77,7 +77,7 @@ public class LearnerRecordStoreTests(DatabaseFixture database)
         var userMembership = db.Set<UserMembershipModel>()
             .Include(um => um.UserMembershipBalance).ThenInclude(b => b.UserMembershipTransactions)
             .Include(um => um.MembershipHistory).Include(um => um.UserMembershipOrders)
-            .Include(um => um.UserMembershipAssets).Include(um => um.Membership)
+            .Include(um => um.UserMembershipAssets)
             .AsSplitQuery().Single(um => um.Id == saved.Id);
         var loadedAttempt = db.Set<SkillUserModel>().Include(su => su.UserAnswers).Include(su => su.Skill).ThenInclude(s => s!.SkillTasks)
             .Single(su => su.Id == attempt.Id);
