@@ -39,7 +39,8 @@ public class TradeTests
                 new TradeOrderModel
                 {
                     Id = "o1", OrderId = 42, Label = "L1", OrderType = "BUY", Volume = 0.5m, EntryPrice = 1.25m,
-                    StopLoss = 1.2m, TakeProfit = 1.3m, ClosePrice = 1.28m, CreateTimestamp = 11, LastUpdateTimestamp = 12
+                    StopLoss = 1.2m, TakeProfit = 1.3m, ClosePrice = 1.28m, CreateTimestamp = 11, LastUpdateTimestamp = 12,
+                    TradeOrderStatusUpdates = [new TradeOrderStatusUpdateModel { Status = "FILLED", Timestamp = 11 }]
                 }
             ]
         };
@@ -53,6 +54,8 @@ public class TradeTests
         Assert.Equal((42L, "L1", "BUY", 0.5m, 1.25m, 1.2m, 1.3m, 1.28m, 11L, 12L),
             (order.OrderId, order.Label, order.OrderType, order.Volume, order.EntryPrice, order.StopLoss,
                 order.TakeProfit, order.ClosePrice, order.CreateTimestamp, order.LastUpdateTimestamp));
+        Assert.Equal("o1", order.Id);
+        Assert.Equal(["FILLED:11"], order.Statuses.Select(s => $"{s.Status}:{s.Timestamp}"));
         Assert.Null(view.AnalysisMetadata);
     }
 

@@ -51,6 +51,7 @@ public class UserTradesMapProfile : Profile
                         x =>
                             new TradeOrderViewModel
                             {
+                                Id = x.Id,
                                 OrderId = x.OrderId,
                                 Label = x.Label,
                                 OrderType = x.OrderType,
@@ -60,7 +61,16 @@ public class UserTradesMapProfile : Profile
                                 TakeProfit = x.TakeProfit,
                                 ClosePrice = x.ClosePrice,
                                 CreateTimestamp = x.CreateTimestamp,
-                                LastUpdateTimestamp = x.LastUpdateTimestamp
+                                LastUpdateTimestamp = x.LastUpdateTimestamp,
+                                Statuses = x.TradeOrderStatusUpdates
+                                    .Select(
+                                        s =>
+                                            new DTO.View.StatusViewModel
+                                            {
+                                                Status = s.Status,
+                                                Timestamp = s.Timestamp
+                                            })
+                                    .ToList()
                             })))
             .ForMember(dest => dest.AnalysisMetadata, opt => opt
                 .Ignore())
