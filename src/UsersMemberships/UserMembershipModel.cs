@@ -49,7 +49,7 @@ namespace MelroTra.Models.Academy.UsersMemberships
 
                 // Math.Max raises a negative product to 0. For example, level 3 with step 0.5
                 // gives 1.5.
-                membershipCurrentLevelCashback = Math.Max(0, Convert.ToDecimal(this.LectionLevel) * this.Membership.LectionCashbackStep);
+                membershipCurrentLevelCashback = Math.Max(0, this.LectionLevel * this.Membership.LectionCashbackStep);
 
                 // The result is capped at LectionBottomCashbackStep. For example, level 10 with
                 // step 0.5 gives 5, and a cap of 4 returns 4. A negative cap makes the result
@@ -75,7 +75,7 @@ namespace MelroTra.Models.Academy.UsersMemberships
                 decimal membershipCurrentLevelCashback;
 
                 // Same rule for skill: floored at 0, then capped at SkillBottomCashbackStep.
-                membershipCurrentLevelCashback = Math.Max(0, Convert.ToDecimal(this.SkillLevel) * this.Membership.SkillCashbackStep);
+                membershipCurrentLevelCashback = Math.Max(0, this.SkillLevel * this.Membership.SkillCashbackStep);
 
                 if (membershipCurrentLevelCashback > Membership.SkillBottomCashbackStep)
                 {
@@ -92,9 +92,7 @@ namespace MelroTra.Models.Academy.UsersMemberships
             {
                 // Each part is capped separately, so the total can reach the sum of both caps. It
                 // also throws when Membership is missing.
-                var membershipCurrentLevelCashback = this.MembershipCurrentLectionLevelCashback + this.MembershipCurrentSkillLevelCashback;
-                
-                return membershipCurrentLevelCashback;
+                return this.MembershipCurrentLectionLevelCashback + this.MembershipCurrentSkillLevelCashback;
             }
         }
     }

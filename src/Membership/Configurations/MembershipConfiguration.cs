@@ -60,6 +60,6 @@ public class MembershipConfiguration : IEntityTypeConfiguration<MembershipModel>
         builder.HasMany(m => m.MembershipFeatures)
                 .WithOne(mf => mf.Membership)
                 .HasForeignKey(mf => mf.MembershipId)
-                .OnDelete(DeleteBehavior.Cascade); ; // Add on cascade
+                .OnDelete(DeleteBehavior.Cascade); // Add on cascade
     }
 }

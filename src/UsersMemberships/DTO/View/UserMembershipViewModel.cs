@@ -28,18 +28,17 @@ namespace MelroTra.Models.Academy.UsersMemberships.DTO.View
                 {
                     // Membership must be loaded, or reading this property throws. A negative
                     // level, such as the database default of -1, gives a part of 0.
-                    decimal MembershipCurrentLectionCashback = Math.Max(0, (Convert.ToDecimal(LectionLevel)) * Membership.LectionCashbackStep);
-                    if (MembershipCurrentLectionCashback > Membership.LectionBottomCashbackStep)
+                    decimal membershipCurrentLectionCashback = Math.Max(0, LectionLevel * Membership.LectionCashbackStep);
+                    if (membershipCurrentLectionCashback > Membership.LectionBottomCashbackStep)
                     {
-                        MembershipCurrentLectionCashback = Membership.LectionBottomCashbackStep;
+                        membershipCurrentLectionCashback = Membership.LectionBottomCashbackStep;
                     }
-                    decimal MembershipCurrentSkillCashback = Math.Max(0, (Convert.ToDecimal(SkillLevel)) * Membership.SkillCashbackStep);
-                    if (MembershipCurrentSkillCashback > Membership.SkillBottomCashbackStep)
+                    decimal membershipCurrentSkillCashback = Math.Max(0, SkillLevel * Membership.SkillCashbackStep);
+                    if (membershipCurrentSkillCashback > Membership.SkillBottomCashbackStep)
                     {
-                        MembershipCurrentSkillCashback = Membership.SkillBottomCashbackStep;
+                        membershipCurrentSkillCashback = Membership.SkillBottomCashbackStep;
                     }
-                    decimal currentCashback = MembershipCurrentLectionCashback + MembershipCurrentSkillCashback;
-                    return currentCashback;
+                    return membershipCurrentLectionCashback + membershipCurrentSkillCashback;
                 }
                 catch (Exception)
                 {
