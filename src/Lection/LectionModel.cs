@@ -9,7 +9,7 @@ using MelroTra.Models.Academy.Skill;
 namespace MelroTra.Models.Academy.Lection;
 
 /// <summary>
-/// Price is not given a precision in the configurations shown, so the provider default applies.
+/// Price is required and stored with precision 18,2, as LectionConfiguration sets it.
 /// </summary>
 public class LectionModel : BaseAcademyModel
 {

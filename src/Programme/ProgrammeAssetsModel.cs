@@ -3,8 +3,7 @@ using MelroTra.Models.Academy.Assets;
 namespace MelroTra.Models.Academy.Programme;
 
 /// <summary>
-/// Join row between a programme and an asset; it has no configuration of its own in this set, so
-/// its key and table follow convention.
+/// Join row between a programme and an asset; ProgrammeAssetsConfiguration keys it on both ids.
 /// </summary>
 public class ProgrammeAssetsModel
 {

@@ -6,8 +6,8 @@ namespace MelroTra.Models.Academy.UserTrades
     public class TradeOrderModel : BaseModel
     {
         /// <summary>
-        /// This number is separate from the entity's own key, so the same order value can appear
-        /// under different rows.
+        /// This number is separate from the entity's own key; it is an alternate key, so each order
+        /// value can appear in one row only.
         /// </summary>
         public long OrderId { get; set; }
         public string Label { get; set; }

@@ -3,8 +3,8 @@ using MelroTra.Models.Academy.Resources.DTO.View;
 namespace MelroTra.Models.Academy.Resources.DTO.Input;
 
 /// <summary>
-/// Carries only type data. The stored ResourceTypeId is not set from here by name, so the caller
-/// must assign it.
+/// Carries its type as a view. The stored ResourceTypeId is flattened from ResourceType.Id; the
+/// type itself is not copied.
 /// </summary>
 public class ResourceInputModel
 {
